@@ -42,54 +42,47 @@ namespace TorviLix.Tests
             Assert.Equal(expected, CProductSearch.isFilterAvailableForClass(criteria, pc));
         }
 
-        private static propertyId[] Ids(CPropertyItem[] props)
+        /// <summary>
+        /// The product and the search property ids of a node of the class, as a caller reads them.
+        /// </summary>
+        private static (propertyId[] product, propertyId[] searched) Infos(partClassId pc)
         {
-            return props.Select(p => p.id).ToArray();
+            using (CProductSearch search = new CProductSearch())
+            {
+                CProductSearchItem node = new CProductSearchItem();
+                node.pc = pc;
+                CPropertyItem[] product = null;
+                CPropertyItem[] searched = null;
+                Assert.True(search.getProductPropertiesInfo(ref node, ref product));
+                Assert.True(search.getSearchPropertiesInfo(ref node, ref searched));
+                return (product.Select(p => p.id).ToArray(), searched.Select(p => p.id).ToArray());
+            }
         }
 
         [Fact]
         public void SearchInfoLeavesOutPropertiesThatNoCriterionFilters()
         {
-            using (CProductSearch search = new CProductSearch())
+            (propertyId[] product, propertyId[] searched) = Infos(partClassId.pceLuminaire);
+            propertyId[] electric = { propertyId.electricActivePower_W, propertyId.electricVoltage_V, propertyId.electricCurrent_A };
+            propertyId[] general =
             {
-                CProductSearchItem node = new CProductSearchItem();
-                node.pc = partClassId.pceLuminaire;
-                CPropertyItem[] product = null;
-                CPropertyItem[] searched = null;
-                Assert.True(search.getProductPropertiesInfo(ref node, ref product));
-                Assert.True(search.getSearchPropertiesInfo(ref node, ref searched));
-
-                propertyId[] electric = { propertyId.electricActivePower_W, propertyId.electricVoltage_V, propertyId.electricCurrent_A };
-                propertyId[] general =
-                {
-                    propertyId.productCode, propertyId.productDescription, propertyId.manufacturerName,
-                    propertyId.length_mm, propertyId.width_mm, propertyId.height_mm, propertyId.IPclass,
-                };
-                Assert.Equal(general.Concat(electric), Ids(product));
-                Assert.Equal(general, Ids(searched));
-            }
+                propertyId.productCode, propertyId.productDescription, propertyId.manufacturerName,
+                propertyId.length_mm, propertyId.width_mm, propertyId.height_mm, propertyId.IPclass,
+            };
+            Assert.Equal(general.Concat(electric), product);
+            Assert.Equal(general, searched);
         }
 
         [Fact]
         public void AirDeviceSearchInfoMatchesProductInfo()
         {
-            using (CProductSearch search = new CProductSearch())
-            {
-                CProductSearchItem node = new CProductSearchItem();
-                node.pc = partClassId.pcdAirSupplyDevice;
-                CPropertyItem[] product = null;
-                CPropertyItem[] searched = null;
-                Assert.True(search.getProductPropertiesInfo(ref node, ref product));
-                Assert.True(search.getSearchPropertiesInfo(ref node, ref searched));
-
-                propertyId[] ids = Ids(product);
-                Assert.Equal(ids, Ids(searched));
-                Assert.Equal(20, ids.Length);
-                Assert.Contains(propertyId.ductConnectionNominalHeight_mm, ids);
-                Assert.Contains(propertyId.soundAttenuationMin_8k, ids);
-                Assert.DoesNotContain(propertyId.pipeConnectionNominalDiameter_mm, ids);
-                Assert.DoesNotContain(propertyId.liqQvNom_ls, ids);
-            }
+            (propertyId[] product, propertyId[] searched) = Infos(partClassId.pcdAirSupplyDevice);
+            Assert.Equal(product, searched);
+            Assert.Equal(20, product.Length);
+            Assert.Contains(propertyId.ductConnectionNominalHeight_mm, product);
+            Assert.Contains(propertyId.soundAttenuationMin_8k, product);
+            Assert.DoesNotContain(propertyId.pipeConnectionNominalDiameter_mm, product);
+            Assert.DoesNotContain(propertyId.liqQvNom_ls, product);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace TorviLix
         /// <summary>
         /// Set by dj when it is asked for the properties of no node.
         /// </summary>
-        internal const short errNoNode = 1;
+        private const short errNoNode = 1;
 
         private const int pcListFirstCapacity = 8;
 
