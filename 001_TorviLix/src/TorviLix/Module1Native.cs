@@ -22,6 +22,11 @@ namespace TorviLix
         private const short defaultLngId = 1512;
 
         /// <summary>
+        /// The disciplines whose classes have an IP class and electric values.
+        /// </summary>
+        private const disciplineId ipClassDisciplines = disciplineId.dl_electrical | disciplineId.dl_tele_data | disciplineId.dl_building_automation;
+
+        /// <summary>
         /// The user database is one for the whole module, shared by every search whose source is
         /// srcUserDb; it is opened when a search selects it and closed by vb.
         /// </summary>
@@ -235,7 +240,7 @@ namespace TorviLix
                 case searchCriteriaId.scLiqDp:
                     return Module1.isPipingDeviceOrCoolingUnit(pcId);
                 case searchCriteriaId.scIPclass:
-                    return Module1.hasDiscipline(dl, disciplineId.dl_electrical | disciplineId.dl_tele_data | disciplineId.dl_building_automation);
+                    return Module1.hasDiscipline(dl, ipClassDisciplines);
                 default:
                     return false;
             }
@@ -294,7 +299,7 @@ namespace TorviLix
                 Module1.add(list, pc, search, propertyId.liqQvMax_ls, searchCriteriaId.scLiqQv);
                 Module1.add(list, pc, search, propertyId.liqDpNom_pa, searchCriteriaId.scLiqDp);
             }
-            if (Module1.hasDiscipline(dl, disciplineId.dl_electrical | disciplineId.dl_tele_data | disciplineId.dl_building_automation))
+            if (Module1.hasDiscipline(dl, ipClassDisciplines))
             {
                 Module1.add(list, pc, search, propertyId.IPclass, searchCriteriaId.scIPclass);
                 Module1.add(list, pc, search, propertyId.electricActivePower_W, searchCriteriaId.scUnknown);
