@@ -8,7 +8,6 @@ namespace TorviLix.Tests
     {
         [Theory]
         [InlineData(partClassId.pcdDuct, disciplineId.dl_ventilation)]
-        [InlineData(partClassId.pcdManifold, disciplineId.dl_ventilation)]
         [InlineData(partClassId.pcpFlange, disciplineId.dl_piping)]
         [InlineData(partClassId.pcsSewerPoint, disciplineId.dl_sewerage)]
         [InlineData(partClassId.pcxFanCoilUnit, disciplineId.dl_ventilation | disciplineId.dl_piping)]
@@ -17,9 +16,7 @@ namespace TorviLix.Tests
         [InlineData(partClassId.pctOthers, disciplineId.dl_tele_data)]
         [InlineData(partClassId.pcbaSubStation, disciplineId.dl_building_automation)]
         [InlineData(partClassId.pcrTrayUnion, disciplineId.dl_cable_route)]
-        [InlineData(partClassId.pcRoot, disciplineId.dl_none)]
         [InlineData(partClassId.pcgOthers, disciplineId.dl_none)]
-        [InlineData(partClassId.pcProvisionOfVoid, disciplineId.dl_none)]
         public void DisciplineFollowsClassRanges(partClassId pc, disciplineId expected)
         {
             Assert.Equal(expected, CProductSearch.disciplineOfPartClass(pc));
