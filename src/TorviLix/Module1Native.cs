@@ -13,7 +13,7 @@ namespace TorviLix
     internal static unsafe class Module1
     {
         /// <summary>
-        /// Set by dj when it is asked for the properties of no node.
+        /// Set by getPropertiesInfo when it is asked for the properties of no node.
         /// </summary>
         private const short errNoNode = 1;
 
@@ -28,7 +28,7 @@ namespace TorviLix
 
         /// <summary>
         /// The user database is one for the whole module, shared by every search whose source is
-        /// srcUserDb; it is opened when a search selects it and closed by vb.
+        /// srcUserDb; it is opened when a search selects it and closed by resetUserDb.
         /// </summary>
         internal static bool m_userDbOpen;
 
@@ -56,7 +56,7 @@ namespace TorviLix
             }
         }
 
-        public static CQpdProductSearch* ut(CQpdProductSearch* ps)
+        public static CQpdProductSearch* initSearch(CQpdProductSearch* ps)
         {
             ps->m_src = CQpdProductSearch.dataSourceId.srcContentFolder;
             ps->m_lngId = defaultLngId;
@@ -66,13 +66,13 @@ namespace TorviLix
             return ps;
         }
 
-        public static void uu(CQpdProductSearch* ps)
+        public static void destroySearch(CQpdProductSearch* ps)
         {
             Module1.delete(ps->m_pcs.m_data);
             ps->m_pcs = new CQpdShortArray();
         }
 
-        public static void un(CQpdProductSearch* ps, CQpdProductSearch.dataSourceId srcId)
+        public static void setDataSource(CQpdProductSearch* ps, CQpdProductSearch.dataSourceId srcId)
         {
             ps->m_src = srcId;
             if (srcId == CQpdProductSearch.dataSourceId.srcUserDb)
@@ -81,52 +81,52 @@ namespace TorviLix
             }
         }
 
-        public static void vb()
+        public static void resetUserDb()
         {
             m_userDbOpen = false;
         }
 
-        public static void ux(CQpdProductSearch* ps, short lngId)
+        public static void setDescriptionLng(CQpdProductSearch* ps, short lngId)
         {
             ps->m_lngId = lngId;
         }
 
-        public static short uk(CQpdProductSearch* ps)
+        public static short descriptionLngId(CQpdProductSearch* ps)
         {
             return ps->m_lngId;
         }
 
-        public static void uy(CQpdProductSearch* ps, short verId)
+        public static void setQmodelMaxVersionId(CQpdProductSearch* ps, short verId)
         {
             ps->m_maxVerId = verId;
         }
 
-        public static short ul(CQpdProductSearch* ps)
+        public static short qmodelMaxVersionId(CQpdProductSearch* ps)
         {
             return ps->m_maxVerId;
         }
 
-        public static void wl(CQpdProductSearch* ps)
+        public static void resetLastError(CQpdProductSearch* ps)
         {
             ps->m_lastError = 0;
         }
 
-        public static short wm(CQpdProductSearch* ps)
+        public static short lastError(CQpdProductSearch* ps)
         {
             return ps->m_lastError;
         }
 
-        public static CQpdShortArray* um(CQpdProductSearch* ps)
+        public static CQpdShortArray* pcList(CQpdProductSearch* ps)
         {
             return &ps->m_pcs;
         }
 
-        public static void gn(CQpdShortArray* list)
+        public static void clear(CQpdShortArray* list)
         {
             list->m_count = 0;
         }
 
-        public static void gp(CQpdShortArray* list, short value)
+        public static void append(CQpdShortArray* list, short value)
         {
             if (list->m_count == list->m_capacity)
             {
@@ -138,16 +138,16 @@ namespace TorviLix
             list->m_count++;
         }
 
-        public static void vc(CQpdProductSearch* ps)
+        public static void resetFilters(CQpdProductSearch* ps)
         {
-            Module1.gn(&ps->m_pcs);
+            Module1.clear(&ps->m_pcs);
         }
 
         /// <summary>
         /// The discipline of a class, by the code ranges of partClassId; the cooling units carry
         /// both air and water.
         /// </summary>
-        public static disciplineId wo(CQpd.partClassId pcId)
+        public static disciplineId disciplineOfPartClass(CQpd.partClassId pcId)
         {
             int pc = (int)pcId;
             if (pc >= 101 && pc <= 212)
@@ -209,9 +209,9 @@ namespace TorviLix
         /// Whether a search criterion applies to a class; only product classes, those with a
         /// discipline, have any.
         /// </summary>
-        public static bool vd(int criteriaId, short pcId)
+        public static bool isFilterAvailableForClass(int criteriaId, short pcId)
         {
-            disciplineId dl = Module1.wo((CQpd.partClassId)pcId);
+            disciplineId dl = Module1.disciplineOfPartClass((CQpd.partClassId)pcId);
             if (dl == disciplineId.dl_none)
             {
                 return false;
@@ -250,7 +250,7 @@ namespace TorviLix
         /// The properties of a node's class, each with the criterion that filters it; with search
         /// set, only those that the criterion allows for the class.
         /// </summary>
-        public static bool dj(CQpdProductSearch* ps, ref CProductSearchItem node, ref CPropertyItem[] props, bool search)
+        public static bool getPropertiesInfo(CQpdProductSearch* ps, ref CProductSearchItem node, ref CPropertyItem[] props, bool search)
         {
             if (node == null)
             {
@@ -261,7 +261,7 @@ namespace TorviLix
                 return false;
             }
             int pc = (int)node.pc;
-            disciplineId dl = Module1.wo(node.pc);
+            disciplineId dl = Module1.disciplineOfPartClass(node.pc);
             List<CPropertyItem> list = new List<CPropertyItem>();
             if (dl != disciplineId.dl_none)
             {
@@ -312,7 +312,7 @@ namespace TorviLix
 
         private static void add(List<CPropertyItem> list, int pc, bool search, propertyId id, searchCriteriaId criteriaId)
         {
-            if (!search || Module1.vd((int)criteriaId, (short)pc))
+            if (!search || Module1.isFilterAvailableForClass((int)criteriaId, (short)pc))
             {
                 CPropertyItem item = new CPropertyItem();
                 item.id = id;
@@ -323,7 +323,7 @@ namespace TorviLix
         /// <summary>
         /// Reads a fixed-width text field: at most len bytes, up to the first NUL.
         /// </summary>
-        public static string de(sbyte* buf, int len, qbCharsetId cs)
+        public static string readTextField(sbyte* buf, int len, qbCharsetId cs)
         {
             int n = 0;
             while (n < len && buf[n] != 0)
@@ -336,7 +336,7 @@ namespace TorviLix
         /// <summary>
         /// Writes a fixed-width text field: at most len bytes, the rest filled with NULs.
         /// </summary>
-        public static void df(string s, sbyte* buf, int len, qbCharsetId cs)
+        public static void writeTextField(string s, sbyte* buf, int len, qbCharsetId cs)
         {
             Span<byte> field = new Span<byte>(buf, len);
             field.Clear();
