@@ -99,11 +99,11 @@ namespace TorviLix.Tests
             using (CProductSearch search = new CProductSearch())
             {
                 search.setDataSource(dataSourceIds.srcUserDb);
-                Assert.True(Module1.m_userDbOpen);
+                Assert.True(QpdNative.m_userDbOpen);
                 CProductSearch.resetUserDb();
-                Assert.False(Module1.m_userDbOpen);
+                Assert.False(QpdNative.m_userDbOpen);
                 search.setDataSource(dataSourceIds.srcUserDb);
-                Assert.True(Module1.m_userDbOpen);
+                Assert.True(QpdNative.m_userDbOpen);
                 CProductSearch.resetUserDb();
             }
         }

@@ -15,14 +15,14 @@ namespace TorviLix
         {
             // Allocates 100 bytes of native memory and runs the native initialiser on it; if that
             // initialiser throws, the finally block frees the block so it is not leaked.
-            CQpdProductSearch* ptr = (CQpdProductSearch*)Module1.@new(100u);
+            CQpdProductSearch* ptr = (CQpdProductSearch*)QpdNative.@new(100u);
             bool constructed = false;
             CQpdProductSearch* ps;
             try
             {
                 if (ptr != null)
                 {
-                    ps = Module1.initSearch(ptr);
+                    ps = QpdNative.initSearch(ptr);
                 }
                 else
                 {
@@ -36,7 +36,7 @@ namespace TorviLix
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)ptr);
+                    QpdNative.delete((void*)ptr);
                 }
             }
             this.m_ps = ps;
@@ -56,8 +56,8 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                Module1.destroySearch(ps);
-                Module1.delete((void*)ps);
+                QpdNative.destroySearch(ps);
+                QpdNative.delete((void*)ps);
                 this.m_ps = null;
             }
         }
@@ -69,13 +69,13 @@ namespace TorviLix
             {
                 // The managed and native source ids are cast directly, so dataSourceIds values
                 // must stay in step with the native enum.
-                Module1.setDataSource(ps, (CQpdProductSearch.dataSourceId)srcId);
+                QpdNative.setDataSource(ps, (CQpdProductSearch.dataSourceId)srcId);
             }
         }
 
         public static void resetUserDb()
         {
-            Module1.resetUserDb();
+            QpdNative.resetUserDb();
         }
 
         public unsafe void setDescriptionLng(int qlgLngId)
@@ -85,7 +85,7 @@ namespace TorviLix
             {
                 // The language id is truncated to 16 bits; values outside the short range wrap
                 // around.
-                Module1.setDescriptionLng(ps, unchecked((short)qlgLngId));
+                QpdNative.setDescriptionLng(ps, unchecked((short)qlgLngId));
             }
         }
 
@@ -94,7 +94,7 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                return Module1.descriptionLngId(ps);
+                return QpdNative.descriptionLngId(ps);
             }
             // Returned when there is no native object, so callers always receive a language id.
             return 1512;
@@ -105,7 +105,7 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                Module1.setQmodelMaxVersionId(ps, qmdVerId);
+                QpdNative.setQmodelMaxVersionId(ps, qmdVerId);
             }
         }
 
@@ -114,7 +114,7 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                return Module1.qmodelMaxVersionId(ps);
+                return QpdNative.qmodelMaxVersionId(ps);
             }
             // Zero is returned when there is no native object.
             return 0;
@@ -127,8 +127,8 @@ namespace TorviLix
             {
                 // Clears the class list first, so this call replaces any earlier selection rather
                 // than adding to it.
-                Module1.clear(Module1.pcList(ps));
-                Module1.append(Module1.pcList(this.m_ps), unchecked((short)pcId));
+                QpdNative.clear(QpdNative.pcList(ps));
+                QpdNative.append(QpdNative.pcList(this.m_ps), unchecked((short)pcId));
             }
         }
 
@@ -139,12 +139,12 @@ namespace TorviLix
             {
                 // Clears the class list before adding, so an empty array leaves no classes
                 // selected; a null array throws once a native object exists.
-                Module1.clear(Module1.pcList(ps));
+                QpdNative.clear(QpdNative.pcList(ps));
                 for (int i = 0; i < pcIds.Length; i++)
                 {
                     // Each class id is truncated to 16 bits; every current partClassId value fits.
                     short pc = unchecked((short)pcIds[i]);
-                    Module1.append(Module1.pcList(this.m_ps), pc);
+                    QpdNative.append(QpdNative.pcList(this.m_ps), pc);
                 }
             }
         }
@@ -152,7 +152,7 @@ namespace TorviLix
         public static bool isFilterAvailableForClass(searchCriteriaId criteriaId, partClassId pcId)
         {
             // Static, so it can be called without a native object.
-            return Module1.isFilterAvailableForClass((int)criteriaId, unchecked((short)pcId));
+            return QpdNative.isFilterAvailableForClass((int)criteriaId, unchecked((short)pcId));
         }
 
         public unsafe void resetFilters()
@@ -160,25 +160,25 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                Module1.resetFilters(ps);
+                QpdNative.resetFilters(ps);
             }
         }
 
         public static disciplineId disciplineOfPartClass(partClassId pcId)
         {
-            return (disciplineId)Module1.disciplineOfPartClass((CQpd.partClassId)pcId);
+            return (disciplineId)QpdNative.disciplineOfPartClass((CQpd.partClassId)pcId);
         }
 
         public unsafe bool getProductPropertiesInfo(ref CProductSearchItem node, ref CPropertyItem[] props)
         {
             // The two property readers differ only in the final flag, false here and true below;
             // m_ps is passed even when it is null.
-            return Module1.getPropertiesInfo(this.m_ps, ref node, ref props, false);
+            return QpdNative.getPropertiesInfo(this.m_ps, ref node, ref props, false);
         }
 
         public unsafe bool getSearchPropertiesInfo(ref CProductSearchItem node, ref CPropertyItem[] props)
         {
-            return Module1.getPropertiesInfo(this.m_ps, ref node, ref props, true);
+            return QpdNative.getPropertiesInfo(this.m_ps, ref node, ref props, true);
         }
 
         public unsafe void resetLastError()
@@ -186,7 +186,7 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                Module1.resetLastError(ps);
+                QpdNative.resetLastError(ps);
             }
         }
 
@@ -195,7 +195,7 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                return Module1.lastError(ps);
+                return QpdNative.lastError(ps);
             }
             // Zero is returned when there is no native object.
             return 0;
@@ -209,8 +209,8 @@ namespace TorviLix
             CQpdProductSearch* ps = this.m_ps;
             if (ps != null)
             {
-                Module1.destroySearch(ps);
-                Module1.delete((void*)ps);
+                QpdNative.destroySearch(ps);
+                QpdNative.delete((void*)ps);
                 this.m_ps = null;
             }
         }
@@ -348,7 +348,7 @@ namespace TorviLix
             // check.
             if (buf != null && (uint)bufLen >= (uint)CkQvL02Point.attItemLen())
             {
-                this.m_k = Module1.readTextField((sbyte*)buf, 6, 0);
+                this.m_k = QpdNative.readTextField((sbyte*)buf, 6, 0);
                 this.m_qv = *(float*)(buf + 6);
                 this.m_L02 = *(float*)(buf + 10);
                 return true;
@@ -361,7 +361,7 @@ namespace TorviLix
             if (buf != null && (uint)bufLen >= (uint)CkQvL02Point.attItemLen())
             {
                 // The text field is 6 bytes wide, and the floats follow it with no padding.
-                Module1.writeTextField(this.m_k, (sbyte*)buf, 6, 0);
+                QpdNative.writeTextField(this.m_k, (sbyte*)buf, 6, 0);
                 *(float*)(buf + 6) = this.m_qv;
                 *(float*)(buf + 10) = this.m_L02;
                 return true;
@@ -511,7 +511,7 @@ namespace TorviLix
             this.m_kL02 = 0f;
             if (buf != null && (uint)bufLen >= (uint)CQpdParamCorrection.attItemLen())
             {
-                this.m_value = Module1.readTextField((sbyte*)buf, 6, 0);
+                this.m_value = QpdNative.readTextField((sbyte*)buf, 6, 0);
                 this.m_kDp = *(float*)(buf + 6);
                 this.m_kLw = *(short*)(buf + 10);
                 this.m_kdLw = *(short*)(buf + 12);
@@ -527,7 +527,7 @@ namespace TorviLix
             {
                 // Fields are written at fixed offsets with no padding, matching the layout
                 // readNativeItem reads.
-                Module1.writeTextField(this.m_value, (sbyte*)buf, 6, 0);
+                QpdNative.writeTextField(this.m_value, (sbyte*)buf, 6, 0);
                 *(float*)(buf + 6) = this.m_kDp;
                 *(short*)(buf + 10) = this.m_kLw;
                 *(short*)(buf + 12) = this.m_kdLw;

@@ -10,7 +10,7 @@ namespace TorviLix
     /// The native layer that the wrapper classes call: the search object on unmanaged memory, its
     /// class list, the class rules and the fixed-width text fields of the native records.
     /// </summary>
-    internal static unsafe class Module1
+    internal static unsafe class QpdNative
     {
         /// <summary>
         /// Set by getPropertiesInfo when it is asked for the properties of no node.
@@ -35,7 +35,7 @@ namespace TorviLix
         /// <summary>
         /// The text fields of the records are cs_ansi, which is Windows-1252.
         /// </summary>
-        private static readonly Encoding m_ansi = Module1.ansiEncoding();
+        private static readonly Encoding m_ansi = QpdNative.ansiEncoding();
 
         private static Encoding ansiEncoding()
         {
@@ -68,7 +68,7 @@ namespace TorviLix
 
         public static void destroySearch(CQpdProductSearch* ps)
         {
-            Module1.delete(ps->m_pcs.m_data);
+            QpdNative.delete(ps->m_pcs.m_data);
             ps->m_pcs = new CQpdShortArray();
         }
 
@@ -140,7 +140,7 @@ namespace TorviLix
 
         public static void resetFilters(CQpdProductSearch* ps)
         {
-            Module1.clear(&ps->m_pcs);
+            QpdNative.clear(&ps->m_pcs);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace TorviLix
             {
                 return disciplineId.dl_sewerage;
             }
-            if (Module1.isCoolingUnit(pc))
+            if (QpdNative.isCoolingUnit(pc))
             {
                 return disciplineId.dl_ventilation | disciplineId.dl_piping;
             }
@@ -192,12 +192,12 @@ namespace TorviLix
 
         private static bool isAirDeviceOrCoolingUnit(int pc)
         {
-            return (pc >= 201 && pc <= 212) || Module1.isCoolingUnit(pc);
+            return (pc >= 201 && pc <= 212) || QpdNative.isCoolingUnit(pc);
         }
 
         private static bool isPipingDeviceOrCoolingUnit(int pc)
         {
-            return (pc >= 301 && pc <= 319) || Module1.isCoolingUnit(pc);
+            return (pc >= 301 && pc <= 319) || QpdNative.isCoolingUnit(pc);
         }
 
         private static bool hasDiscipline(disciplineId dl, disciplineId any)
@@ -211,7 +211,7 @@ namespace TorviLix
         /// </summary>
         public static bool isFilterAvailableForClass(int criteriaId, short pcId)
         {
-            disciplineId dl = Module1.disciplineOfPartClass((CQpd.partClassId)pcId);
+            disciplineId dl = QpdNative.disciplineOfPartClass((CQpd.partClassId)pcId);
             if (dl == disciplineId.dl_none)
             {
                 return false;
@@ -228,19 +228,19 @@ namespace TorviLix
                 case searchCriteriaId.scHeight:
                     return true;
                 case searchCriteriaId.scConnectionSize:
-                    return Module1.hasDiscipline(dl, disciplineId.dl_ventilation | disciplineId.dl_piping | disciplineId.dl_sewerage);
+                    return QpdNative.hasDiscipline(dl, disciplineId.dl_ventilation | disciplineId.dl_piping | disciplineId.dl_sewerage);
                 case searchCriteriaId.scAirQv:
                 case searchCriteriaId.scAirDp:
                 case searchCriteriaId.scAirLpA:
                 case searchCriteriaId.scInstallationPlace:
                 case searchCriteriaId.scIsDpAdjustable:
                 case searchCriteriaId.scSoundAttenuation:
-                    return Module1.isAirDeviceOrCoolingUnit(pcId);
+                    return QpdNative.isAirDeviceOrCoolingUnit(pcId);
                 case searchCriteriaId.scLiqQv:
                 case searchCriteriaId.scLiqDp:
-                    return Module1.isPipingDeviceOrCoolingUnit(pcId);
+                    return QpdNative.isPipingDeviceOrCoolingUnit(pcId);
                 case searchCriteriaId.scIPclass:
-                    return Module1.hasDiscipline(dl, ipClassDisciplines);
+                    return QpdNative.hasDiscipline(dl, ipClassDisciplines);
                 default:
                     return false;
             }
@@ -261,50 +261,50 @@ namespace TorviLix
                 return false;
             }
             int pc = (int)node.pc;
-            disciplineId dl = Module1.disciplineOfPartClass(node.pc);
+            disciplineId dl = QpdNative.disciplineOfPartClass(node.pc);
             List<CPropertyItem> list = new List<CPropertyItem>();
             if (dl != disciplineId.dl_none)
             {
-                Module1.add(list, pc, search, propertyId.productCode, searchCriteriaId.scProductCode);
-                Module1.add(list, pc, search, propertyId.productDescription, searchCriteriaId.scDescription);
-                Module1.add(list, pc, search, propertyId.manufacturerName, searchCriteriaId.scManufacturer);
-                Module1.add(list, pc, search, propertyId.length_mm, searchCriteriaId.scLength);
-                Module1.add(list, pc, search, propertyId.width_mm, searchCriteriaId.scWidth);
-                Module1.add(list, pc, search, propertyId.height_mm, searchCriteriaId.scHeight);
+                QpdNative.add(list, pc, search, propertyId.productCode, searchCriteriaId.scProductCode);
+                QpdNative.add(list, pc, search, propertyId.productDescription, searchCriteriaId.scDescription);
+                QpdNative.add(list, pc, search, propertyId.manufacturerName, searchCriteriaId.scManufacturer);
+                QpdNative.add(list, pc, search, propertyId.length_mm, searchCriteriaId.scLength);
+                QpdNative.add(list, pc, search, propertyId.width_mm, searchCriteriaId.scWidth);
+                QpdNative.add(list, pc, search, propertyId.height_mm, searchCriteriaId.scHeight);
             }
-            if (Module1.hasDiscipline(dl, disciplineId.dl_ventilation))
+            if (QpdNative.hasDiscipline(dl, disciplineId.dl_ventilation))
             {
-                Module1.add(list, pc, search, propertyId.ductConnectionNominalWidth_mm, searchCriteriaId.scConnectionSize);
-                Module1.add(list, pc, search, propertyId.ductConnectionNominalHeight_mm, searchCriteriaId.scConnectionSize);
+                QpdNative.add(list, pc, search, propertyId.ductConnectionNominalWidth_mm, searchCriteriaId.scConnectionSize);
+                QpdNative.add(list, pc, search, propertyId.ductConnectionNominalHeight_mm, searchCriteriaId.scConnectionSize);
             }
-            if (Module1.hasDiscipline(dl, disciplineId.dl_piping | disciplineId.dl_sewerage))
+            if (QpdNative.hasDiscipline(dl, disciplineId.dl_piping | disciplineId.dl_sewerage))
             {
-                Module1.add(list, pc, search, propertyId.pipeConnectionNominalDiameter_mm, searchCriteriaId.scConnectionSize);
+                QpdNative.add(list, pc, search, propertyId.pipeConnectionNominalDiameter_mm, searchCriteriaId.scConnectionSize);
             }
-            if (Module1.isAirDeviceOrCoolingUnit(pc))
+            if (QpdNative.isAirDeviceOrCoolingUnit(pc))
             {
-                Module1.add(list, pc, search, propertyId.airQvMin_ls, searchCriteriaId.scAirQv);
-                Module1.add(list, pc, search, propertyId.airQvMax_ls, searchCriteriaId.scAirQv);
-                Module1.add(list, pc, search, propertyId.installationPlacement, searchCriteriaId.scInstallationPlace);
-                Module1.add(list, pc, search, propertyId.dpAdjustmentTypeId, searchCriteriaId.scIsDpAdjustable);
+                QpdNative.add(list, pc, search, propertyId.airQvMin_ls, searchCriteriaId.scAirQv);
+                QpdNative.add(list, pc, search, propertyId.airQvMax_ls, searchCriteriaId.scAirQv);
+                QpdNative.add(list, pc, search, propertyId.installationPlacement, searchCriteriaId.scInstallationPlace);
+                QpdNative.add(list, pc, search, propertyId.dpAdjustmentTypeId, searchCriteriaId.scIsDpAdjustable);
                 for (propertyId id = propertyId.soundAttenuationMin_63; id <= propertyId.soundAttenuationMin_8k; id++)
                 {
-                    Module1.add(list, pc, search, id, searchCriteriaId.scSoundAttenuation);
+                    QpdNative.add(list, pc, search, id, searchCriteriaId.scSoundAttenuation);
                 }
             }
-            if (Module1.isPipingDeviceOrCoolingUnit(pc))
+            if (QpdNative.isPipingDeviceOrCoolingUnit(pc))
             {
-                Module1.add(list, pc, search, propertyId.liqQvNom_ls, searchCriteriaId.scLiqQv);
-                Module1.add(list, pc, search, propertyId.liqQvMin_ls, searchCriteriaId.scLiqQv);
-                Module1.add(list, pc, search, propertyId.liqQvMax_ls, searchCriteriaId.scLiqQv);
-                Module1.add(list, pc, search, propertyId.liqDpNom_pa, searchCriteriaId.scLiqDp);
+                QpdNative.add(list, pc, search, propertyId.liqQvNom_ls, searchCriteriaId.scLiqQv);
+                QpdNative.add(list, pc, search, propertyId.liqQvMin_ls, searchCriteriaId.scLiqQv);
+                QpdNative.add(list, pc, search, propertyId.liqQvMax_ls, searchCriteriaId.scLiqQv);
+                QpdNative.add(list, pc, search, propertyId.liqDpNom_pa, searchCriteriaId.scLiqDp);
             }
-            if (Module1.hasDiscipline(dl, ipClassDisciplines))
+            if (QpdNative.hasDiscipline(dl, ipClassDisciplines))
             {
-                Module1.add(list, pc, search, propertyId.IPclass, searchCriteriaId.scIPclass);
-                Module1.add(list, pc, search, propertyId.electricActivePower_W, searchCriteriaId.scUnknown);
-                Module1.add(list, pc, search, propertyId.electricVoltage_V, searchCriteriaId.scUnknown);
-                Module1.add(list, pc, search, propertyId.electricCurrent_A, searchCriteriaId.scUnknown);
+                QpdNative.add(list, pc, search, propertyId.IPclass, searchCriteriaId.scIPclass);
+                QpdNative.add(list, pc, search, propertyId.electricActivePower_W, searchCriteriaId.scUnknown);
+                QpdNative.add(list, pc, search, propertyId.electricVoltage_V, searchCriteriaId.scUnknown);
+                QpdNative.add(list, pc, search, propertyId.electricCurrent_A, searchCriteriaId.scUnknown);
             }
             props = list.ToArray();
             return true;
@@ -312,7 +312,7 @@ namespace TorviLix
 
         private static void add(List<CPropertyItem> list, int pc, bool search, propertyId id, searchCriteriaId criteriaId)
         {
-            if (!search || Module1.isFilterAvailableForClass((int)criteriaId, (short)pc))
+            if (!search || QpdNative.isFilterAvailableForClass((int)criteriaId, (short)pc))
             {
                 CPropertyItem item = new CPropertyItem();
                 item.id = id;
