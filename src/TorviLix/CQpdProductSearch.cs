@@ -1,6 +1,3 @@
-// CQpd.partClassId is the native name of the common class list, partClassId.
-global using CQpd = TorviLix;
-
 namespace TorviLix
 {
     /// <summary>

@@ -19,7 +19,7 @@ namespace TorviLix
 
         private const int pcListFirstCapacity = 8;
 
-        private const short defaultLngId = 1512;
+        internal const short defaultLngId = 1512;
 
         /// <summary>
         /// The disciplines whose classes have an IP class and electric values.
@@ -147,7 +147,7 @@ namespace TorviLix
         /// The discipline of a class, by the code ranges of partClassId; the cooling units carry
         /// both air and water.
         /// </summary>
-        public static disciplineId disciplineOfPartClass(CQpd.partClassId pcId)
+        public static disciplineId disciplineOfPartClass(partClassId pcId)
         {
             int pc = (int)pcId;
             if (pc >= 101 && pc <= 212)
@@ -211,7 +211,7 @@ namespace TorviLix
         /// </summary>
         public static bool isFilterAvailableForClass(int criteriaId, short pcId)
         {
-            disciplineId dl = QpdNative.disciplineOfPartClass((CQpd.partClassId)pcId);
+            disciplineId dl = QpdNative.disciplineOfPartClass((partClassId)pcId);
             if (dl == disciplineId.dl_none)
             {
                 return false;

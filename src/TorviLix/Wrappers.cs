@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using Qbase;
 
 namespace TorviLix
 {
@@ -36,7 +37,7 @@ namespace TorviLix
             {
                 if (!constructed)
                 {
-                    QpdNative.delete((void*)ptr);
+                    QpdNative.delete(ptr);
                 }
             }
             this.m_ps = ps;
@@ -57,7 +58,7 @@ namespace TorviLix
             if (ps != null)
             {
                 QpdNative.destroySearch(ps);
-                QpdNative.delete((void*)ps);
+                QpdNative.delete(ps);
                 this.m_ps = null;
             }
         }
@@ -97,7 +98,7 @@ namespace TorviLix
                 return QpdNative.descriptionLngId(ps);
             }
             // Returned when there is no native object, so callers always receive a language id.
-            return 1512;
+            return QpdNative.defaultLngId;
         }
 
         public unsafe void setQmodelMaxVersionId(short qmdVerId)
@@ -143,8 +144,7 @@ namespace TorviLix
                 for (int i = 0; i < pcIds.Length; i++)
                 {
                     // Each class id is truncated to 16 bits; every current partClassId value fits.
-                    short pc = unchecked((short)pcIds[i]);
-                    QpdNative.append(QpdNative.pcList(this.m_ps), pc);
+                    QpdNative.append(QpdNative.pcList(this.m_ps), unchecked((short)pcIds[i]));
                 }
             }
         }
@@ -166,7 +166,7 @@ namespace TorviLix
 
         public static disciplineId disciplineOfPartClass(partClassId pcId)
         {
-            return (disciplineId)QpdNative.disciplineOfPartClass((CQpd.partClassId)pcId);
+            return QpdNative.disciplineOfPartClass(pcId);
         }
 
         public unsafe bool getProductPropertiesInfo(ref CProductSearchItem node, ref CPropertyItem[] props)
@@ -210,7 +210,7 @@ namespace TorviLix
             if (ps != null)
             {
                 QpdNative.destroySearch(ps);
-                QpdNative.delete((void*)ps);
+                QpdNative.delete(ps);
                 this.m_ps = null;
             }
         }
@@ -348,7 +348,7 @@ namespace TorviLix
             // check.
             if (buf != null && (uint)bufLen >= (uint)CkQvL02Point.attItemLen())
             {
-                this.m_k = QpdNative.readTextField((sbyte*)buf, 6, 0);
+                this.m_k = QpdNative.readTextField((sbyte*)buf, 6, qbCharsetId.cs_ansi);
                 this.m_qv = *(float*)(buf + 6);
                 this.m_L02 = *(float*)(buf + 10);
                 return true;
@@ -361,7 +361,7 @@ namespace TorviLix
             if (buf != null && (uint)bufLen >= (uint)CkQvL02Point.attItemLen())
             {
                 // The text field is 6 bytes wide, and the floats follow it with no padding.
-                QpdNative.writeTextField(this.m_k, (sbyte*)buf, 6, 0);
+                QpdNative.writeTextField(this.m_k, (sbyte*)buf, 6, qbCharsetId.cs_ansi);
                 *(float*)(buf + 6) = this.m_qv;
                 *(float*)(buf + 10) = this.m_L02;
                 return true;
@@ -511,7 +511,7 @@ namespace TorviLix
             this.m_kL02 = 0f;
             if (buf != null && (uint)bufLen >= (uint)CQpdParamCorrection.attItemLen())
             {
-                this.m_value = QpdNative.readTextField((sbyte*)buf, 6, 0);
+                this.m_value = QpdNative.readTextField((sbyte*)buf, 6, qbCharsetId.cs_ansi);
                 this.m_kDp = *(float*)(buf + 6);
                 this.m_kLw = *(short*)(buf + 10);
                 this.m_kdLw = *(short*)(buf + 12);
@@ -527,7 +527,7 @@ namespace TorviLix
             {
                 // Fields are written at fixed offsets with no padding, matching the layout
                 // readNativeItem reads.
-                QpdNative.writeTextField(this.m_value, (sbyte*)buf, 6, 0);
+                QpdNative.writeTextField(this.m_value, (sbyte*)buf, 6, qbCharsetId.cs_ansi);
                 *(float*)(buf + 6) = this.m_kDp;
                 *(short*)(buf + 10) = this.m_kLw;
                 *(short*)(buf + 12) = this.m_kdLw;
